@@ -9,6 +9,11 @@ public class DownloadTextTests : SceneTest
     readonly string folder = Directory.CreateTempSubdirectory().FullName;
     readonly int port = FreePort();
 
+    public DownloadTextTests()
+    {
+        File.WriteAllText(Path.Combine(folder, "appnicknamegen.txt"), "dragao_sala7_50");
+    }
+
     string Url
     {
         get { return "http://localhost:" + port + "/owpoga/downloads/"; }
@@ -35,7 +40,6 @@ public class DownloadTextTests : SceneTest
         Start(Url);
         Assert.Equal("Sem conexão", scene.downloadText.PalavraSecreta.text);
 
-        File.WriteAllText(Path.Combine(folder, "appnicknamegen.txt"), "dragao_sala7_50");
         using (new DownloadsServer(folder, port))
         {
             Start(Url);
@@ -47,7 +51,6 @@ public class DownloadTextTests : SceneTest
     [Fact]
     public void CounterIsStoredAndALaterStartSendsItPlusOneAndOpensTheChallengeOnlyAboveTheWordsValue()
     {
-        File.WriteAllText(Path.Combine(folder, "appnicknamegen.txt"), "dragao_sala7_50");
         Counter = "49";
         using DownloadsServer server = new DownloadsServer(folder, port);
         Start(Url);
