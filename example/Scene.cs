@@ -1,7 +1,9 @@
 // Stands in for the Unity engine's part in the app's scene cena1: it creates the scene's objects, fills
-// the scripts' fields with objects named after them, calls Start and Update by name as the engine does,
-// resumes the coroutines each frame, and clicks links' methods as the scene's buttons do.
+// the scripts' fields with objects named after them, calls Start and Update by name as the engine does
+// (a Start that is a coroutine is started as one), resumes the coroutines each frame, and clicks links'
+// methods as the scene's buttons do.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -49,7 +51,10 @@ public class Scene : IDisposable
         randomPropagandas = Build<RandomPropagandas>();
         foreach (MonoBehaviour script in Scripts)
         {
-            Call(script, "Start");
+            if (Call(script, "Start") is IEnumerator routine)
+            {
+                script.StartCoroutine(routine);
+            }
         }
     }
 
@@ -70,9 +75,9 @@ public class Scene : IDisposable
         return script;
     }
 
-    static void Call(MonoBehaviour script, string method)
+    static object Call(MonoBehaviour script, string method)
     {
-        script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(script, null);
+        return script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(script, null);
     }
 
     public void Frames(int count)

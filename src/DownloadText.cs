@@ -21,7 +21,7 @@ public class DownloadText : MonoBehaviour
     public string urlLocal = "http://localhost/owpoga/downloads/";
     public string urlExterna = "http://www.downloads-host.example/files/";
 
-	void Start ()
+	IEnumerator Start ()
 	{
         dadaLargada.gameObject.SetActive(false);
 
@@ -38,8 +38,8 @@ public class DownloadText : MonoBehaviour
             postDataURL = urlExterna + "save_player_data.php?";        
         }
 
-        StartCoroutine(GetTextFromWWW());
-        StartCoroutine(ContadorFromWWW());
+        yield return StartCoroutine(GetTextFromWWW());
+        yield return StartCoroutine(ContadorFromWWW());
 
         if (PlayerPrefs.GetString("Playerdata") != string.Empty)
         {

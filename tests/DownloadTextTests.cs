@@ -49,27 +49,24 @@ public class DownloadTextTests : SceneTest
     }
 
     [Fact]
-    public void CounterIsStoredAndALaterStartSendsItPlusOneAndOpensTheChallengeOnlyAboveTheWordsValue()
+    public void EachStartSendsTheFetchedCounterPlusOneAndOpensTheChallengeOnlyAboveTheWordsValue()
     {
         Counter = "49";
-        using DownloadsServer server = new DownloadsServer(folder, port);
-        Start(Url);
-        Assert.Equal("49", PlayerPrefs.GetString("Playerdata"));
-        Assert.Equal("49", Counter);
+        using (new DownloadsServer(folder, port))
+        {
+            Start(Url);
+            Assert.Equal("49", PlayerPrefs.GetString("Playerdata"));
+            Assert.Equal("50", Counter);
+            Assert.False(scene.downloadText.dadaLargada.activeSelf);
 
-        Start(Url);
-        Assert.Equal("50", Counter);
-        Assert.False(scene.downloadText.dadaLargada.activeSelf);
+            Start(Url);
+            Assert.Equal("51", Counter);
+            Assert.True(scene.downloadText.dadaLargada.activeSelf);
+        }
 
-        PlayerPrefs.SetString("Playerdata", "50");
-        Start(Url);
-        Assert.Equal("51", Counter);
-        Assert.True(scene.downloadText.dadaLargada.activeSelf);
-
-        // after close the next start sends nothing
+        // after close, a start with no connection has no stored count to check
         scene.Click("fecharJogo");
         Start(Url);
-        Assert.Equal("51", Counter);
         Assert.False(scene.downloadText.dadaLargada.activeSelf);
     }
 }

@@ -4,27 +4,42 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
+    // A started coroutine; another coroutine that yields it waits until it has finished.
+    public class Coroutine
+    {
+        internal IEnumerator routine;
+        internal bool done;
+    }
+
     public class MonoBehaviour
     {
-        readonly List<IEnumerator> coroutines = new List<IEnumerator>();
+        readonly List<Coroutine> coroutines = new List<Coroutine>();
 
         // Runs the routine up to its first yield at once; the rest goes on in ResumeCoroutines.
-        public void StartCoroutine(IEnumerator routine)
+        public Coroutine StartCoroutine(IEnumerator routine)
         {
-            if (routine.MoveNext())
+            Coroutine coroutine = new Coroutine { routine = routine, done = !routine.MoveNext() };
+            if (!coroutine.done)
             {
-                coroutines.Add(routine);
+                coroutines.Add(coroutine);
             }
+            return coroutine;
         }
 
-        // The host's frame loop calls this after each Update: every coroutine takes one step.
+        // The host's frame loop calls this after each Update: every coroutine takes one step,
+        // but one that waits for another that has not finished.
         public void ResumeCoroutines()
         {
-            foreach (IEnumerator routine in coroutines.ToArray())
+            foreach (Coroutine coroutine in coroutines.ToArray())
             {
-                if (!routine.MoveNext())
+                if (coroutine.routine.Current is Coroutine waited && !waited.done)
                 {
-                    coroutines.Remove(routine);
+                    continue;
+                }
+                if (!coroutine.routine.MoveNext())
+                {
+                    coroutine.done = true;
+                    coroutines.Remove(coroutine);
                 }
             }
         }
