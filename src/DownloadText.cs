@@ -15,7 +15,7 @@ public class DownloadText : MonoBehaviour
 	private string postDataURL;
     public Text PalavraSecreta;
     public static string PalavraSorteio;
-    static string Playername;
+    static string contadorRegistrado;
     public GameObject dadaLargada;
 
     public string urlLocal = "http://localhost/owpoga/downloads/";
@@ -43,8 +43,8 @@ public class DownloadText : MonoBehaviour
 
         if (PlayerPrefs.GetString("Playerdata") != string.Empty)
         {
-            Playername = PlayerPrefs.GetString("Playerdata");
-            int numAtual = int.Parse(Playername);
+            contadorRegistrado = PlayerPrefs.GetString("Playerdata");
+            int numAtual = int.Parse(contadorRegistrado);
             numAtual = numAtual + 1;
 
             Debug.Log("tentando: " + numAtual);
@@ -121,9 +121,9 @@ public class DownloadText : MonoBehaviour
         }
     }
 
-    IEnumerator PostData(string name)
+    IEnumerator PostData(string contador)
     {
-        string post_url = postDataURL + "name=" + WWW.EscapeURL(name);
+        string post_url = postDataURL + "name=" + WWW.EscapeURL(contador);
 
         // Post the URL to the site and create a download object to get the result
         WWW data_post = new WWW(post_url);
